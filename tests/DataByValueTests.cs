@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using WLRemoting;
+using Xunit;
+
+namespace WLRemoting.Tests
+{
+	public class DataByValueTests
+	{
+		/// <summary>
+		/// Every data class crosses the channel by value: it must be [Serializable] and must not be
+		/// a MarshalByRefObject.
+		/// </summary>
+		[Fact]
+		public void EveryDataClassSurvivesABinaryRoundTrip()
+		{
+			var types = typeof(RemoteEventMgr).Assembly.GetExportedTypes()
+				.Where(t => t.IsClass && !t.IsAbstract && !typeof(Delegate).IsAssignableFrom(t)
+					&& !typeof(MarshalByRefObject).IsAssignableFrom(t))
+				.ToList();
+			Assert.Contains(typeof(Hover), types);
+			Assert.Contains(typeof(IHVData), types);
+			foreach (var t in types)
+			{
+				var formatter = new BinaryFormatter();
+				var stream = new MemoryStream();
+				var original = Activator.CreateInstance(t);
+				formatter.Serialize(stream, original);
+				stream.Position = 0;
+				var copy = formatter.Deserialize(stream);
+				Assert.IsType(t, copy);
+				Assert.NotSame(original, copy);
+			}
+		}
+	}
+}
