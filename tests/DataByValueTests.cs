@@ -16,12 +16,14 @@ namespace WLRemoting.Tests
 		[Fact]
 		public void EveryDataClassSurvivesABinaryRoundTrip()
 		{
-			var types = typeof(RemoteEventMgr).Assembly.GetExportedTypes()
-				.Where(t => t.IsClass && !t.IsAbstract && !typeof(Delegate).IsAssignableFrom(t)
-					&& !typeof(MarshalByRefObject).IsAssignableFrom(t))
+			var classes = typeof(RemoteEventMgr).Assembly.GetExportedTypes()
+				.Where(t => t.IsClass && !typeof(Delegate).IsAssignableFrom(t))
 				.ToList();
+			// Only the client's sink and the service's hub go by reference.
+			Assert.Equal(new[] { "RemoteEventBase", "RemoteEventMgr" }, classes
+				.Where(t => typeof(MarshalByRefObject).IsAssignableFrom(t)).Select(t => t.Name).OrderBy(n => n));
+			var types = classes.Where(t => !t.IsAbstract && !typeof(MarshalByRefObject).IsAssignableFrom(t)).ToList();
 			Assert.Contains(typeof(Hover), types);
-			Assert.Contains(typeof(IHVData), types);
 			foreach (var t in types)
 			{
 				var formatter = new BinaryFormatter();
