@@ -164,7 +164,7 @@ namespace WLRemoting
 		{
 			// Posts a quit with exit code 1, so one failed delivery shuts down the message loop
 			// for every client.
-			Module1.PostQuitMessage(1);
+			NativeMethods.PostQuitMessage(1);
 		}
 
 

@@ -5,7 +5,7 @@ namespace WLRemoting
 	/// <summary>
 	/// Windows calls used by the library.
 	/// </summary>
-	internal class Module1
+	internal class NativeMethods
 	{
 		/// <summary>
 		/// Posts a quit with the given exit code to the calling thread's message loop.
