@@ -40,17 +40,21 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				// An exception from a subscriber, such as an unreachable remote client, is caught
-				// here so it never reaches the caller that reported the event.
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				// Each subscriber is called on its own. An exception from one, such as an unreachable
+				// remote client, is caught here so it never reaches the caller that reported the
+				// event nor keeps the event from the others.
+				foreach (AdapterEventDelegate d in mgr.AdapterEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).AdapterEvtDelegate?.Invoke(strID, eType);
-				}
-				catch(System.Exception)
-				{
-					// A delivery failure ends the whole process rather than dropping a single
-					// client.
-					RemoveDeadClients();
+					try
+					{
+						d(strID, eType);
+					}
+					catch(System.Exception)
+					{
+						// A delivery failure drops only that client.
+						mgr.AdapterEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -59,13 +63,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (ConnectionEventDelegate d in mgr.ConnectionEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).ConnectionEvtDelegate?.Invoke(strID, eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(strID, eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.ConnectionEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -74,13 +82,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (ErrorEventDelegate d in mgr.ErrorEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).ErrorEvtDelegate?.Invoke(strID, eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(strID, eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.ErrorEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -89,13 +101,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (ScanEventDelegate d in mgr.ScanEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).ScanEvtDelegate?.Invoke(eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.ScanEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -104,13 +120,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (InformationEventDelegate d in mgr.InformationEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).InformationEvtDelegate?.Invoke(eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.InformationEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -119,13 +139,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (ConnectionMgrEventDelegate d in mgr.ConnectionMgrEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).ConnectionMgrEvtDelegate?.Invoke(strID, eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(strID, eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.ConnectionMgrEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -134,13 +158,17 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null )
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (IHVEventDelegate d in mgr.IHVEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).IHVEvtDelegate?.Invoke(pIHVData, eType);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(pIHVData, eType);
+					}
+					catch(System.Exception)
+					{
+						mgr.IHVEvtDelegate -= d;
+					}
 				}
 			}
 		}
@@ -149,22 +177,19 @@ namespace WLRemoting
 		{
 			if ( m_arrServer != null)
 			{
-				try
+				RemoteEventMgr mgr = (RemoteEventMgr)m_arrServer[0];
+				foreach (WFDEventDelegate d in mgr.WFDEvtDelegate?.GetInvocationList() ?? new Delegate[0])
 				{
-					((RemoteEventMgr)m_arrServer[0]).WFDEvtDelegate?.Invoke(pWFDEventData);
-				}
-				catch(System.Exception)
-				{
-					RemoveDeadClients();
+					try
+					{
+						d(pWFDEventData);
+					}
+					catch(System.Exception)
+					{
+						mgr.WFDEvtDelegate -= d;
+					}
 				}
 			}
-		}
-
-		private static void RemoveDeadClients()
-		{
-			// Posts a quit with exit code 1, so one failed delivery shuts down the message loop
-			// for every client.
-			NativeMethods.PostQuitMessage(1);
 		}
 
 

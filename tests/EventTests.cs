@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using WLRemotingExample;
 using Xunit;
@@ -24,7 +25,7 @@ namespace WLRemoting.Tests
 				"cm wl3 6", "ihv 7 8 0A0BFF", "ihv 9 10", "wfd p2p0 11 12",
 			};
 			StringWriter writer = new StringWriter();
-			RunWithServer(new PrintingSink(writer), (server, channel) =>
+			RunWithServer(new RemoteEventBase[] { new PrintingSink(writer) }, (server, channel) =>
 			{
 				foreach (string strLine in lines)
 				{
@@ -39,24 +40,27 @@ namespace WLRemoting.Tests
 		}
 
 		[Fact]
-		public void AGoneClientEndsTheServiceWithCodeOne()
+		public void AGoneClientIsDroppedAndTheOthersStillGetEvents()
 		{
-			RunWithServer(new PrintingSink(new StringWriter()), (server, channel) =>
+			StringWriter gone = new StringWriter();
+			StringWriter other = new StringWriter();
+			PrintingSink goneSink = new PrintingSink(gone);
+			RunWithServer(new RemoteEventBase[] { goneSink, new PrintingSink(other) }, (server, channel) =>
 			{
 				Raise(server, "scan 1");
-				ChannelServices.UnregisterChannel(channel);
-				server.StandardInput.WriteLine("scan 2");
-				Assert.True(server.WaitForExit(20000));
-				Assert.Equal(1, server.ExitCode);
-				Assert.Equal("", server.StandardOutput.ReadToEnd() + server.StandardError.ReadToEnd());
+				RemotingServices.Disconnect(goneSink);
+				Raise(server, "scan 2");
+				Raise(server, "information 3");
 			});
+			Assert.Equal("scan 1" + Environment.NewLine, gone.ToString());
+			Assert.Equal(new[] { "scan 1", "scan 2", "information 3" }, other.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
 		}
 
 		/// <summary>
-		/// Starts the example's server with mono on a free loopback port, subscribes the sink through
-		/// the proxy, runs the body and always ends the server and the test's channel.
+		/// Starts the example's server with mono on a free loopback port, subscribes the sinks in
+		/// order through the proxy, runs the body and always ends the server and the test's channel.
 		/// </summary>
-		private static void RunWithServer(RemoteEventBase sink, Action<Process, IChannel> body)
+		private static void RunWithServer(RemoteEventBase[] sinks, Action<Process, IChannel> body)
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
@@ -74,7 +78,10 @@ namespace WLRemoting.Tests
 			{
 				Assert.Equal("ready on port " + iPort, server.StandardOutput.ReadLine());
 				channel = Program.RegisterChannel(0);
-				Program.Subscribe(iPort, sink);
+				foreach (RemoteEventBase sink in sinks)
+				{
+					Program.Subscribe(iPort, sink);
+				}
 				body(server, channel);
 			}
 			finally
